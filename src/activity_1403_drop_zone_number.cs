@@ -1,0 +1,73 @@
+using UnityEngine;
+
+/// <summary>
+/// Slot that accepts the number tile whose itemNumber matches its own. Six such slots together
+/// unlock the submit button.
+/// </summary>
+public class activity_1403_drop_zone_number : MonoBehaviour {
+public GameObject droppedItemPrefab;
+    private AudioSource audio;
+    public AudioClip rightAudio;
+    public int itemNumber;
+
+	// Use this for initialization
+	void Start () {
+        audio = GetComponentInParent<AudioSource> ();
+	}
+
+    public void OnDrop(GameObject dropped)
+    {
+        var dragItem = dropped.GetComponent<activity_drag_item_number>();
+
+        if (dragItem.itemNumber == this.itemNumber)
+        {
+            NGUITools.AddChild(gameObject, droppedItemPrefab);
+            Destroy(dropped);
+            audio.clip = rightAudio;
+            audio.Play();
+
+            // The flag key comes from the dropped tile's itemAddNumber, not this slot's
+            // itemNumber. dragItem is still readable here because Destroy takes effect at the end
+            // of the frame.
+            switch (dragItem.itemAddNumber)
+            {
+			case 1:
+                
+                PlayerPrefs.SetInt("isItem1", 1);
+                break;
+            case 2:
+
+                PlayerPrefs.SetInt("isItem2", 1);
+                break;
+			case 3:
+				PlayerPrefs.SetInt("isItem3", 1);
+				break;
+			case 4:
+				PlayerPrefs.SetInt("isItem4", 1);
+				break;
+			case 5:
+				PlayerPrefs.SetInt("isItem5", 1);
+				break;
+			case 6:
+				PlayerPrefs.SetInt("isItem6", 1);
+                break;
+
+            }
+
+            int a = PlayerPrefs.GetInt("isItem1");
+            int b = PlayerPrefs.GetInt("isItem2");
+			int c = PlayerPrefs.GetInt("isItem3");
+			int d = PlayerPrefs.GetInt("isItem4");
+			int e = PlayerPrefs.GetInt("isItem5");
+			int f = PlayerPrefs.GetInt("isItem6");
+
+
+			if(a == 1 && b == 1 && c == 1 && d == 1 && e == 1 && f == 1){
+
+				GetComponentInParent<Activity_1403>().submitButton.isEnabled = true;
+                
+			}
+			
+        }
+    }
+}

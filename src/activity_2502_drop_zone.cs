@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// Three-slot zone. A match snaps in droppedItemPrefab, plays rightAudio and sets
+/// isItem&lt;itemNumber&gt;.
+/// </summary>
+public class activity_2502_drop_zone : MonoBehaviour {
+    public GameObject droppedItemPrefab;
+    private AudioSource audio;
+    public AudioClip rightAudio;
+    public int itemNumber;
+
+	// Use this for initialization
+	void Start () {
+		audio = GetComponentInParent<AudioSource> ();	
+	}
+
+    public void OnDrop(GameObject dropped)
+    {
+        var dragItem = dropped.GetComponent<activity_drag_item>();
+
+        if (dragItem.itemNumber == this.itemNumber)
+        {
+            NGUITools.AddChild(gameObject, droppedItemPrefab);
+			Destroy(dropped);
+			audio.clip = rightAudio;
+			audio.Play();
+
+			switch (this.itemNumber)
+			{
+				case 1:
+					PlayerPrefs.SetInt("isItem1", 1);
+					break;
+				case 2:
+					PlayerPrefs.SetInt("isItem2", 1);
+					break;
+				case 3:
+					PlayerPrefs.SetInt("isItem3", 1);
+					break;
+
+			}
+
+		
+			int a = PlayerPrefs.GetInt("isItem1");
+			int b = PlayerPrefs.GetInt("isItem2");
+			int c = PlayerPrefs.GetInt("isItem3");
+
+			// All flags are re-read on every correct drop, so the check holds regardless of
+			// placement order.
+			if (a == 1 && b == 1 && c == 1)
+			{
+                
+				GetComponentInParent<Activity_2502>().submitButton.isEnabled = true;
+               
+                
+            }
+
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using UnityEngine;
+
+/// <summary>
+/// Three-slot zone. Correct drops snap in a copy, play rightAudio and persist isItem1–3.
+/// </summary>
+public class activity_2901_drop_zone : MonoBehaviour {
+    public GameObject droppedItemPrefab;
+    private AudioSource audio;
+    public AudioClip rightAudio;
+    public int itemNumber;
+
+	// Use this for initialization
+	void Start () {
+		audio = GetComponentInParent<AudioSource> ();
+	}
+
+    public void OnDrop(GameObject dropped)
+    {
+        var dragItem = dropped.GetComponent<activity_drag_item>();
+
+        if (dragItem.itemNumber == this.itemNumber)
+        {
+            NGUITools.AddChild(gameObject, droppedItemPrefab);
+			Destroy(dropped);
+			audio.clip = rightAudio;
+			audio.Play();
+
+			switch (this.itemNumber)
+			{
+				case 1:
+					PlayerPrefs.SetInt("isItem1", 1);
+					break;
+				case 2:
+					PlayerPrefs.SetInt("isItem2", 1);
+					break;
+				case 3:
+					PlayerPrefs.SetInt("isItem3", 1);
+					break;
+
+			}
+
+		
+			int a = PlayerPrefs.GetInt("isItem1");
+			int b = PlayerPrefs.GetInt("isItem2");
+			int c = PlayerPrefs.GetInt("isItem3");
+
+			// Flags live in PlayerPrefs, so they survive scene reloads and count toward this check
+			// until overwritten or deleted.
+			if (a == 1 && b == 1 && c == 1)
+			{
+                
+				GetComponentInParent<Activity_2901>().submitButton.isEnabled = true;
+               
+                
+            }
+
+        }
+    }
+}
