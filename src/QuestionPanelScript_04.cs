@@ -37,6 +37,8 @@ public class QuestionPanelScript_04 : MonoBehaviour {
 		
 		// Answer text stays hidden until the spoken answer has been asked for.
 		answerLabel.enabled = false;
+
+		StartCoroutine("questionPlay");
 	}
 
 	// vocabulary's English audio
@@ -48,7 +50,7 @@ public class QuestionPanelScript_04 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Has no callers here; reached by name, as through SendMessage. Numbers outside 1-10 leave the
+	/// Reached by name, through SendMessage from BoardGameController.OnShowQuestion. Numbers outside 1-10 leave the
 	/// previous picture and text in place.
 	/// </summary>
 	void OnStart(int currentQuestion)
