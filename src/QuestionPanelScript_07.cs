@@ -37,6 +37,8 @@ public class QuestionPanelScript_07 : MonoBehaviour {
 		
 		// Answer text stays hidden until the spoken answer has been asked for.
 		answerLabel.enabled = false;
+
+		StartCoroutine("questionPlay");
 	}
 
 	IEnumerator questionPlay()

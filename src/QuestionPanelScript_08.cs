@@ -36,6 +36,8 @@ public class QuestionPanelScript_08 : MonoBehaviour {
 
 		// Answer text stays hidden until the spoken answer has been asked for.
 		answerLabel.enabled = false;
+
+		StartCoroutine("questionPlay");
 	}
 	
 	IEnumerator questionPlay()
