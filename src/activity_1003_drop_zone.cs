@@ -51,6 +51,7 @@ public class activity_1003_drop_zone : MonoBehaviour {
 			
 			if(isItem1 == 1 && isItem2 == 1 && isItem3 == 1)
 			{
+				GetComponentInParent<Activity_1003>().submitButton.isEnabled = true;
 			}
 			
 		}
