@@ -33,6 +33,12 @@ public class page_17_script : MonoBehaviour {
 	void Start () {
 		GameManagerObj = GameObject.Find("EBookGameManager");
 		ebookGameManager = GameManagerObj.GetComponent<EBookGameManager>();
+		// The letter keys are shared with the other review pages, so each visit starts at "a".
+		PlayerPrefs.SetInt("review01_01", 0);
+		PlayerPrefs.SetInt("review01_02", 0);
+		PlayerPrefs.SetInt("review01_03", 0);
+		PlayerPrefs.SetInt("review01_04", 0);
+		PlayerPrefs.SetInt("review01_05", 0);
 		Answer01.SetActive(false);
 		Answer02.SetActive(false);
 		Answer03.SetActive(false);
@@ -122,8 +128,8 @@ public class page_17_script : MonoBehaviour {
         int number05 = PlayerPrefs.GetInt("review01_05");
 
         // Fills the first free slot in order, a to e; the tapped button's label gets that letter.
-        // Once all five keys are 1, further taps do nothing. These keys are never cleared in this
-        // class, so the state carries over between visits.
+        // Once all five keys are 1, further taps do nothing until Start or OnButtonAnswer1 clears
+        // them.
         if (number01 == 0)
         {
             UILabel result = number.GetComponentInChildren<UILabel>();
@@ -158,6 +164,11 @@ public class page_17_script : MonoBehaviour {
 
 	public void OnButtonAnswer1()
 	{
+		PlayerPrefs.SetInt("review01_01", 0);
+		PlayerPrefs.SetInt("review01_02", 0);
+		PlayerPrefs.SetInt("review01_03", 0);
+		PlayerPrefs.SetInt("review01_04", 0);
+		PlayerPrefs.SetInt("review01_05", 0);
 		// Each answer button toggles its panel; the bool starts false, so the first press shows
 		// it.
 		if(!isAnswer01)
