@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Six-slot zone that records isItem1–6 but gates the button on only four of them.
+/// Six-slot zone that records isItem1–6 and unlocks the button once all six are 1.
 /// </summary>
 public class activity_2603_drop_zone : MonoBehaviour {
     public GameObject droppedItemPrefab;
@@ -57,9 +57,7 @@ public class activity_2603_drop_zone : MonoBehaviour {
 			int e = PlayerPrefs.GetInt("isItem5");
 			int f = PlayerPrefs.GetInt("isItem6");
 
-			// Only flags 3–6 are required. a and b are read but not tested, so items 1 and 2 don't
-			// affect unlocking.
-			if(c==1 && d==1 && e==1 && f==1 ){
+			if(a==1 && b==1 && c==1 && d==1 && e==1 && f==1 ){
 
 				GetComponentInParent<Activity_2603>().submitButton.isEnabled = true;
 
