@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine.GameObject): a plain replacement written from the
 // book's calls, not Unity's code. One scene of objects; hidden objects are out of Find and of the
 // searches for components.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;

@@ -24,11 +24,13 @@ namespace UnityEngine
 		{
 			GameObject source = (GameObject)original;
 			var copies = new Dictionary<Object, Object>();
-			var components = new List<KeyValuePair<Component, Component>>();
-			GameObject copy = CopyTree(source, null, copies, components);
-			foreach (KeyValuePair<Component, Component> pair in components)
+			GameObject copy = CopyTree(source, null, copies);
+			foreach (KeyValuePair<Object, Object> pair in copies)
 			{
-				CopyFields(pair.Key, pair.Value, copies);
+				if (pair.Key is Component)
+				{
+					CopyFields(pair.Key, pair.Value, copies);
+				}
 			}
 			copy.name = source.name + "(Clone)";
 			Scene.roots.Add(copy);
@@ -37,31 +39,31 @@ namespace UnityEngine
 			return copy;
 		}
 
-		static GameObject CopyTree(GameObject source, Transform parent, Dictionary<Object, Object> copies, List<KeyValuePair<Component, Component>> components)
+		static GameObject CopyTree(GameObject source, Transform parent, Dictionary<Object, Object> copies)
 		{
 			var copy = new GameObject(source.name, false) { tag = source.tag };
 			copy.activeSelf = source.activeSelf;
 			copy.transform.Link(parent);
-			copy.transform.localPosition = source.transform.localPosition;
 			copies[source] = copy;
 			copies[source.transform] = copy.transform;
 			foreach (Component component in source.components)
 			{
 				if (!(component is Transform))
 				{
-					Component made = copy.Attach((Component)Activator.CreateInstance(component.GetType()));
-					copies[component] = made;
-					components.Add(new KeyValuePair<Component, Component>(component, made));
+					copies[component] = copy.Attach((Component)Activator.CreateInstance(component.GetType()));
 				}
 			}
 			foreach (Transform child in source.transform.children)
 			{
-				CopyTree(child.gameObject, copy.transform, copies, components);
+				CopyTree(child.gameObject, copy.transform, copies);
 			}
 			return copy;
 		}
 
-		/// <summary>Public fields are copied; references into the copied tree point at the copies.</summary>
+		/// <summary>
+		/// Public fields are copied (a transform's localPosition among them); references into the
+		/// copied tree point at the copies.
+		/// </summary>
 		static void CopyFields(Object from, Object to, Dictionary<Object, Object> copies)
 		{
 			foreach (FieldInfo field in from.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
