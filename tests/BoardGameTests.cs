@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -48,5 +49,27 @@ public class BoardGameTests : BookTest
 		question.OnButtonQuit(wrong);
 		Assert.Equal(1, controller.correctNumber);
 		Assert.False(controller.questionPanel.activeSelf);
+	}
+
+	// Every board game's panel speaks its question when a card opens.
+	[Theory]
+	[InlineData(typeof(QuestionPanelScript_05))]
+	[InlineData(typeof(QuestionPanelScript_06))]
+	[InlineData(typeof(QuestionPanelScript_07))]
+	[InlineData(typeof(QuestionPanelScript_08))]
+	public void CardSpeaksItsQuestionWhenItOpens(Type panelType)
+	{
+		var controller = new GameObject("GameController").AddComponent<BoardGameController>();
+		controller.questionPanel = new GameObject("QuestionPanel");
+		controller.questionPanel.SetActive(false);
+		AudioSource audio = controller.questionPanel.AddComponent<AudioSource>();
+		Component question = Wire(Add(controller.questionPanel, panelType));
+
+		controller.OnShowQuestion(1);
+		Frame();
+		Frame();
+
+		Assert.Same(panelType.GetField("questionAudio").GetValue(question), audio.clip);
+		Assert.True(audio.isPlaying);
 	}
 }
