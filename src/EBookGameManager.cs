@@ -56,7 +56,6 @@ public class EBookGameManager : MonoBehaviour {
 		if (touchX != null)
 		{
 			touchX.SetActive(true);
-			touchX = null;
 		}
 	}
 

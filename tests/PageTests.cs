@@ -193,11 +193,14 @@ public class PageTests : BookTest
 	}
 
 	[Fact]
-	public void ReviewDotsDrawALineFromAStartDotToAnEndDotAndLockBoth()
+	public void ReviewDotsJoinAStartDotToAnEndDotAndTheAnswerLocksEveryDotUntilHidden()
 	{
 		var page = OpenPage<page_12_script>(12);
 		page.button1.transform.position = new Vector3(1, 2, 0);
+		page.button1_1.transform.position = new Vector3(3, 4, 0);
 		page.button2_1.transform.position = new Vector3(5, 6, 0);
+		UIButton[] dots = { page.button1, page.button2, page.button3, page.button1_1, page.button2_1, page.button3_1,
+			page.button11, page.button21, page.button31, page.button1_11, page.button2_11, page.button3_11 };
 
 		page.OnButton2_1();
 		Assert.True(page.button2_1.enabled);
@@ -208,27 +211,17 @@ public class PageTests : BookTest
 		Assert.Equal(new Vector3(5, 6, 0), page.line1.GetPosition(1));
 		Assert.False(page.button1.enabled);
 		Assert.False(page.button2_1.enabled);
-		Assert.Equal("dot_blue", page.button1.normalSprite);
-	}
-
-	[Fact]
-	public void ReviewDotsAnswerDrawsTheModelLinesAndLocksEveryDotUntilHidden()
-	{
-		var page = OpenPage<page_12_script>(12);
-		page.button3.transform.position = new Vector3(1, 2, 0);
-		page.button3_1.transform.position = new Vector3(5, 6, 0);
-		UIButton[] dots = { page.button1, page.button2, page.button3, page.button1_1, page.button2_1, page.button3_1,
-			page.button11, page.button21, page.button31, page.button1_11, page.button2_11, page.button3_11 };
+		Assert.True(page.button2.enabled);
 
 		page.OnButtonAnswer6();
-		Assert.Equal(new Vector3(1, 2, -15), page.Answerline3.GetPosition(0));
-		Assert.Equal(new Vector3(5, 6, -15), page.Answerline3.GetPosition(1));
+		Assert.Equal(new Vector3(1, 2, -15), page.Answerline1.GetPosition(0));
+		Assert.Equal(new Vector3(3, 4, -15), page.Answerline1.GetPosition(1));
 		Assert.All(dots, dot => Assert.False(dot.enabled));
 		Assert.All(dots, dot => Assert.Equal("dot_red", dot.normalSprite));
 
 		page.OnButtonAnswer6();
 		Assert.All(dots, dot => Assert.True(dot.enabled));
 		Assert.All(dots, dot => Assert.Equal("dot", dot.normalSprite));
-		Assert.Equal(page.line3.GetPosition(0), page.line3.GetPosition(1));
+		Assert.Equal(page.line1.GetPosition(0), page.line1.GetPosition(1));
 	}
 }

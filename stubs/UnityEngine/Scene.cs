@@ -125,19 +125,13 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>The book destroys GameObjects only; their coroutines stop at the next frame's check.</summary>
 		internal static void TakeOut(Object obj)
 		{
-			if (obj is Component component)
-			{
-				component.gameObject.components.Remove(component);
-				coroutines.RemoveAll(c => c.owner == component);
-				return;
-			}
 			var go = (GameObject)obj;
 			go.transform.Link(null);
 			roots.Remove(go);
 			MarkDestroyed(go);
-			coroutines.RemoveAll(c => !c.owner.gameObject.live);
 		}
 
 		static void MarkDestroyed(GameObject go)
