@@ -2,18 +2,20 @@ using UnityEngine;
 
 /// <summary>
 /// The board game's controller, on the object named "GameController": a board square opens a
-/// question on the panel, and the panel reports here when the learner quits it.
+/// question on a fresh copy of the panel, and the copy reports here when the learner quits it.
 /// </summary>
 public class BoardGameController : MonoBehaviour {
-	// The panel that carries the board's QuestionPanelScript_0N.
+	// The prefab of the panel that carries the board's QuestionPanelScript_0N.
 	public GameObject questionPanel;
 	// Right answers so far.
 	public int correctNumber;
+	// The copy of the panel for the open card; its Start sets the card up.
+	private GameObject openPanel;
 
 	public void OnShowQuestion(int questionNumber)
 	{
-		questionPanel.SetActive(true);
-		questionPanel.SendMessage("OnStart", questionNumber);
+		openPanel = NGUITools.AddChild(gameObject, questionPanel);
+		openPanel.SendMessage("OnStart", questionNumber);
 	}
 
 	/// <summary>
@@ -25,6 +27,6 @@ public class BoardGameController : MonoBehaviour {
 		{
 			correctNumber++;
 		}
-		questionPanel.SetActive(false);
+		NGUITools.Destroy(openPanel);
 	}
 }

@@ -6,49 +6,49 @@ using Xunit;
 public class BoardGameTests : BookTest
 {
 	[Fact]
-	public void QuestionShowsItsPictureThenSpeaksAndQuittingCountsRightAnswersAndClosesThePanel()
+	public void EachCardOpensAFreshPanelThatShowsItsPictureSpeaksAndIsGoneAfterQuittingWhichCountsRightAnswers()
 	{
 		var board = new GameObject("BoardGame_4");
 		EngineHost.Store("BoardGame/prefabs/BoardGame_4", board);
 		var controller = Child(board, "GameController").AddComponent<BoardGameController>();
-		GameObject panel = Child(board, "QuestionPanel");
-		panel.SetActive(false);
+		var panel = new GameObject("QuestionPanel");
+		EngineHost.Store("BoardGame/prefabs/QuestionPanel", panel);
 		panel.AddComponent<AudioSource>();
 		Wire(panel.AddComponent<QuestionPanelScript_04>());
 		controller.questionPanel = panel;
 		OpenPage<page_21_script>(21).OnShowBoardgame();
 		Frame();
 		controller = GameObject.Find("GameController").GetComponent<BoardGameController>();
-		var question = controller.questionPanel.GetComponent<QuestionPanelScript_04>();
-		AudioSource audio = question.GetComponent<AudioSource>();
-		GameObject right = new GameObject("right") { tag = "1" };
-		GameObject wrong = new GameObject("wrong") { tag = "0" };
+		Assert.Same(panel, controller.questionPanel);
 
-		controller.OnShowQuestion(3);
-		Frame();
-		Assert.True(controller.questionPanel.activeSelf);
-		Assert.Equal("1902_pic_03", question.questionImage.spriteName);
-		Assert.Equal("2 jets.", question.answerLabel.text);
-		Assert.False(question.answerLabel.enabled);
-		Frame();
-		Assert.Same(question.questionAudio, audio.clip);
-		Assert.True(audio.isPlaying);
+		void PlayCard(int number, string picture, string answer, string tag, int correctAfter)
+		{
+			controller.OnShowQuestion(number);
+			Frame();
+			var question = GameObject.Find("QuestionPanel(Clone)").GetComponent<QuestionPanelScript_04>();
+			Assert.Same(controller.transform, question.transform.parent);
+			AudioSource audio = question.GetComponent<AudioSource>();
+			Assert.Equal(picture, question.questionImage.spriteName);
+			Assert.Equal(answer, question.answerLabel.text);
+			Assert.False(question.answerLabel.enabled);
+			Frame();
+			Assert.Same(question.questionAudio, audio.clip);
+			Assert.True(audio.isPlaying);
 
-		question.OnButtonSpeak();
-		Assert.Same(question.answerAudio_03, audio.clip);
-		Frame(0.9f);
-		Assert.False(question.answerLabel.enabled);
-		Frame(0.1f);
-		Assert.True(question.answerLabel.enabled);
+			question.OnButtonSpeak();
+			Assert.Equal("answerAudio_0" + number, audio.clip.name);
+			Frame(0.9f);
+			Assert.False(question.answerLabel.enabled);
+			Frame(0.1f);
+			Assert.True(question.answerLabel.enabled);
 
-		question.OnButtonQuit(right);
-		Assert.Equal(1, controller.correctNumber);
-		Assert.False(controller.questionPanel.activeSelf);
-
-		controller.OnShowQuestion(5);
-		question.OnButtonQuit(wrong);
-		Assert.Equal(1, controller.correctNumber);
-		Assert.False(controller.questionPanel.activeSelf);
+			question.OnButtonQuit(new GameObject(tag) { tag = tag });
+			Assert.Equal(correctAfter, controller.correctNumber);
+			Frame();
+			Assert.Null(GameObject.Find("QuestionPanel(Clone)"));
+		}
+		PlayCard(3, "1902_pic_03", "2 jets.", "1", 1);
+		PlayCard(5, "1902_pic_05", "4 kites.", "0", 1);
 	}
 
 	// Every board game's panel speaks its question when a card opens.
@@ -61,14 +61,16 @@ public class BoardGameTests : BookTest
 	{
 		var controller = new GameObject("GameController").AddComponent<BoardGameController>();
 		controller.questionPanel = new GameObject("QuestionPanel");
-		controller.questionPanel.SetActive(false);
-		AudioSource audio = controller.questionPanel.AddComponent<AudioSource>();
-		Component question = Wire(Add(controller.questionPanel, panelType));
+		EngineHost.Store("BoardGame/prefabs/QuestionPanel", controller.questionPanel);
+		controller.questionPanel.AddComponent<AudioSource>();
+		Wire(Add(controller.questionPanel, panelType));
 
 		controller.OnShowQuestion(1);
 		Frame();
 		Frame();
 
+		Component question = Get(GameObject.Find("QuestionPanel(Clone)"), panelType);
+		AudioSource audio = question.GetComponent<AudioSource>();
 		Assert.Same(panelType.GetField("questionAudio").GetValue(question), audio.clip);
 		Assert.True(audio.isPlaying);
 	}
