@@ -130,8 +130,6 @@ public class Activity_3503 : MonoBehaviour
 
 		SuccessImageAni.MoveIn (GUIAnimSystemNGUI.eGUIMove.SelfAndChildren);
 
-		// The correct sound replaces the clip, so the next OnButtonSound1 press plays this sound
-		// and not audioclip_01.
 		audio.clip = correctSound;
 		audio.Play ();
 		StartCoroutine (ExitSuccessImage ());
@@ -155,7 +153,6 @@ public class Activity_3503 : MonoBehaviour
 
 		SuccessImageAni.MoveIn (GUIAnimSystemNGUI.eGUIMove.SelfAndChildren);
 
-		// The wrong sound replaces the clip as well, so the play button plays it afterwards.
 		audio.clip = wrongSound;
 		audio.Play ();
 		StartCoroutine (ExitFailImage ());
@@ -170,8 +167,8 @@ public class Activity_3503 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Reveal fills only the answer labels. The check labels stay as they are, so a later submit is
-	/// still judged on the learner's own taps.
+	/// Reveal fills the answer labels. It frees every letter, so it clears the check labels too and
+	/// the learner's taps start again at a.
 	/// </summary>
 	public void OnButtonReveal()
 	{
@@ -181,6 +178,13 @@ public class Activity_3503 : MonoBehaviour
 		PlayerPrefs.SetInt("3503_04", 0);
 		PlayerPrefs.SetInt("3503_05", 0);
 		PlayerPrefs.SetInt("3503_06", 0);
+
+		checkLabel1.text = string.Empty;
+		checkLabel2.text = string.Empty;
+		checkLabel3.text = string.Empty;
+		checkLabel4.text = string.Empty;
+		checkLabel5.text = string.Empty;
+		checkLabel6.text = string.Empty;
 
 		answerLabel1.text = "a";
 		answerLabel2.text = "f";
@@ -233,11 +237,12 @@ public class Activity_3503 : MonoBehaviour
 
 	public void OnButtonSound1()
 	{
-		// isAudio only follows button presses. When the clip ends by itself, the flag stays true
-		// and the next press pauses instead of playing.
-		if(!isAudio)
+		// A clip that has ended by itself is not playing, so the next press plays it again. The
+		// exercise's clip is set each time, since the answer sounds replace it.
+		if(!isAudio || !audio.isPlaying)
 		{
 			isAudio = true;
+			audio.clip = audioclip_01;
 			audio.Play();
 			playButtonSprite.normalSprite = "playbar_icon_pause";
 		}
@@ -252,12 +257,14 @@ public class Activity_3503 : MonoBehaviour
 	public void OnButtonSoundStop()
 	{
 		audio.Stop();
+		isAudio = false;
+		playButtonSprite.normalSprite = "playbar_icon_play";
 	}
 
 
 	/// <summary>
-	/// Tapping a labelled item clears its text but does not free its letter key, so that letter is
-	/// not handed out again until a reset.
+	/// Tapping a labelled item clears its text and frees its letter key, so that letter is handed
+	/// out again.
 	/// </summary>
 	public void OnButtonNumber(GameObject number)
 	{
@@ -266,6 +273,7 @@ public class Activity_3503 : MonoBehaviour
 		if (label.text != string.Empty)
 		{
 			Debug.Log ("OnButtonNumber : " + number.name);
+			PlayerPrefs.SetInt("3503_0" + ("abcdef".IndexOf(label.text) + 1), 0);
 			label.text = string.Empty;
 			return;
 		}
@@ -340,6 +348,13 @@ public class Activity_3503 : MonoBehaviour
 		answerLabel4.text = string.Empty;
 		answerLabel5.text = string.Empty;
 		answerLabel6.text = string.Empty;
+
+		checkLabel1.text = string.Empty;
+		checkLabel2.text = string.Empty;
+		checkLabel3.text = string.Empty;
+		checkLabel4.text = string.Empty;
+		checkLabel5.text = string.Empty;
+		checkLabel6.text = string.Empty;
 	}
 
 }

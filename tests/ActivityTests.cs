@@ -362,12 +362,31 @@ public class ActivityTests : BookTest
 		Frame(0.5f);
 		AssertPopup(activity.SuccessImageAni, "activity_correct", audio, activity.correctSound);
 
-		// A labelled item is cleared, and its letter is not given out again until a reset.
+		// The play button plays the exercise's clip, not the last answer's sound.
+		activity.OnButtonSound1();
+		Assert.Same(activity.audioclip_01, audio.clip);
+		Assert.True(audio.isPlaying);
+		activity.OnButtonSound1();
+
+		// A labelled item is cleared, and its letter is given out again: first free first.
 		activity.OnButtonNumber(items[1].gameObject);
 		activity.OnButtonNumber(items[1].gameObject);
-		Assert.Equal("", items[1].text);
+		Assert.Equal("f", items[1].text);
+		activity.OnButtonNumber(items[1].gameObject);
+		activity.OnButtonNumber(items[3].gameObject);
+		activity.OnButtonNumber(items[1].gameObject);
+		activity.OnButtonNumber(items[3].gameObject);
+		Assert.Equal(new[] { "a", "b", "c", "f", "e", "d" }, items.Select(label => label.text));
 		activity.OnButtonSubmit();
 		Frame(0.5f);
 		AssertPopup(activity.SuccessImageAni, "activity_popup_sorry", audio, activity.wrongSound);
+		activity.OnButtonSound1();
+		Assert.Same(activity.audioclip_01, audio.clip);
+
+		// Reveal shows the answer and clears the taps, so no letter is given twice.
+		activity.OnButtonReveal();
+		activity.OnButtonNumber(items[2].gameObject);
+		Assert.Equal(new[] { "", "", "a", "", "", "" }, items.Select(label => label.text));
+		Assert.Equal("a", activity.answerLabel1.text);
 	}
 }
