@@ -249,17 +249,11 @@ public class page_12_script : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The letter keys are reset on both show and hide. Letters tapped after this start again at
-	/// "a", even if some labels still show earlier letters while the answer is displayed.
+	/// The letter keys are reset when the answer is hidden, with the labels, so letters tapped
+	/// after this start again at "a".
 	/// </summary>
 	public void OnButtonAnswer1()
 	{
-		PlayerPrefs.SetInt("review01_01",0);
-		PlayerPrefs.SetInt("review01_02",0);
-		PlayerPrefs.SetInt("review01_03",0);
-		PlayerPrefs.SetInt("review01_04",0);
-		PlayerPrefs.SetInt("review01_05",0);
-		
 		if(isAnswer01 == false)
 		{
 			isAnswer01 = true;
@@ -269,6 +263,11 @@ public class page_12_script : MonoBehaviour
 		{
 			isAnswer01 = false;
 			Answer01.SetActive(false);
+			PlayerPrefs.SetInt("review01_01",0);
+			PlayerPrefs.SetInt("review01_02",0);
+			PlayerPrefs.SetInt("review01_03",0);
+			PlayerPrefs.SetInt("review01_04",0);
+			PlayerPrefs.SetInt("review01_05",0);
 			// The labels are cleared only when the answer is hidden, so the learner's letters stay
 			// visible next to the model answer while it is shown.
 			answerLabel1.text =  string.Empty;

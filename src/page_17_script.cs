@@ -128,8 +128,8 @@ public class page_17_script : MonoBehaviour {
         int number05 = PlayerPrefs.GetInt("review01_05");
 
         // Fills the first free slot in order, a to e; the tapped button's label gets that letter.
-        // Once all five keys are 1, further taps do nothing until Start or OnButtonAnswer1 clears
-        // them.
+        // Once all five keys are 1, further taps do nothing until Start, or OnButtonAnswer1 hiding
+        // the answer, clears them.
         if (number01 == 0)
         {
             UILabel result = number.GetComponentInChildren<UILabel>();
@@ -164,11 +164,6 @@ public class page_17_script : MonoBehaviour {
 
 	public void OnButtonAnswer1()
 	{
-		PlayerPrefs.SetInt("review01_01", 0);
-		PlayerPrefs.SetInt("review01_02", 0);
-		PlayerPrefs.SetInt("review01_03", 0);
-		PlayerPrefs.SetInt("review01_04", 0);
-		PlayerPrefs.SetInt("review01_05", 0);
 		// Each answer button toggles its panel; the bool starts false, so the first press shows
 		// it.
 		if(!isAnswer01)
@@ -180,6 +175,11 @@ public class page_17_script : MonoBehaviour {
 		{
 			isAnswer01 = false;
 			Answer01.SetActive(false);
+			PlayerPrefs.SetInt("review01_01", 0);
+			PlayerPrefs.SetInt("review01_02", 0);
+			PlayerPrefs.SetInt("review01_03", 0);
+			PlayerPrefs.SetInt("review01_04", 0);
+			PlayerPrefs.SetInt("review01_05", 0);
 			// Hiding answer 1 also clears labels 1 to 5, so the exercise can be retried.
 			answerLabel1.text = string.Empty;
 			answerLabel2.text = string.Empty;

@@ -220,14 +220,8 @@ public class page_22_script : MonoBehaviour {
 	// quiz answer button
 	public void OnButtonAnswer1()
 	{
-		// The letter flags reset on both show and hide, but the labels clear only on hide, so
-		// letters shown while the panel is open can be handed out again.
-		PlayerPrefs.SetInt("review01_01", 0);
-		PlayerPrefs.SetInt("review01_02", 0);
-		PlayerPrefs.SetInt("review01_03", 0);
-		PlayerPrefs.SetInt("review01_04", 0);
-		PlayerPrefs.SetInt("review01_05", 0);
-
+		// The letter flags reset together with the labels, on hide, so no letter is handed out
+		// twice.
 		if (!isAnswer01)
 		{
 			isAnswer01 = true;
@@ -236,6 +230,11 @@ public class page_22_script : MonoBehaviour {
 		else{
 			isAnswer01 = false;
 			Answer01.SetActive(false);
+			PlayerPrefs.SetInt("review01_01", 0);
+			PlayerPrefs.SetInt("review01_02", 0);
+			PlayerPrefs.SetInt("review01_03", 0);
+			PlayerPrefs.SetInt("review01_04", 0);
+			PlayerPrefs.SetInt("review01_05", 0);
 			answerLabel1.text = string.Empty;
 			answerLabel2.text = string.Empty;
 			answerLabel3.text = string.Empty;

@@ -285,17 +285,11 @@ public class page_27_script : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Slots are freed on both branches, so lettering after a toggle starts again at "a". The
-	/// labels themselves are cleared only when the key is hidden.
+	/// Slots are freed when the key is hidden, with the labels, so lettering after that starts
+	/// again at "a".
 	/// </summary>
 	public void OnButtonAnswer1()
 	{
-		PlayerPrefs.SetInt("review01_01",0);
-		PlayerPrefs.SetInt("review01_02",0);
-		PlayerPrefs.SetInt("review01_03",0);
-		PlayerPrefs.SetInt("review01_04",0);
-		PlayerPrefs.SetInt("review01_05",0);
-
 		if( isAnswer01 == false)
 		{
 			isAnswer01 = true;
@@ -306,6 +300,11 @@ public class page_27_script : MonoBehaviour {
 		{
 			isAnswer01 = false;
 			Answer01.SetActive(false);
+			PlayerPrefs.SetInt("review01_01",0);
+			PlayerPrefs.SetInt("review01_02",0);
+			PlayerPrefs.SetInt("review01_03",0);
+			PlayerPrefs.SetInt("review01_04",0);
+			PlayerPrefs.SetInt("review01_05",0);
 			
 			answerLabel1.text = string.Empty;
 			answerLabel2.text = string.Empty;

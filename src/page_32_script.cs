@@ -230,20 +230,18 @@ public class page_32_script : MonoBehaviour {
 
 	public void OnButtonAnswer1() {
 
-		// The flags are cleared on both show and hide, so lettering restarts at "a". The labels
-		// are cleared only when hiding.
-		PlayerPrefs.SetInt ("review01_01", 0);
-		PlayerPrefs.SetInt ("review01_02", 0);
-		PlayerPrefs.SetInt ("review01_03", 0);
-		PlayerPrefs.SetInt ("review01_04", 0);
-		PlayerPrefs.SetInt ("review01_05", 0);
-
+		// The flags are cleared with the labels when hiding, so lettering restarts at "a".
 		if (!isAnswer01) {
 			isAnswer01 = true;		
 			Answer01.SetActive (true);		
 		} else {
 			isAnswer01 = false;
 			Answer01.SetActive (false);		
+			PlayerPrefs.SetInt ("review01_01", 0);
+			PlayerPrefs.SetInt ("review01_02", 0);
+			PlayerPrefs.SetInt ("review01_03", 0);
+			PlayerPrefs.SetInt ("review01_04", 0);
+			PlayerPrefs.SetInt ("review01_05", 0);
 			
 			answerLabel1.text = string.Empty;
 			answerLabel2.text = string.Empty;

@@ -186,21 +186,21 @@ public class page_37_script : MonoBehaviour {
         Answer01.SetActive (false);
     }
     /// <summary>
-    /// Slot flags are cleared on both show and hide, so the next number press starts again at "a"
-    /// even though the labels are only emptied on hide.
+    /// Slot flags are cleared with the labels on hide, so the next number press starts again at
+    /// "a".
     /// </summary>
     public void OnButtonAnswer1() {
-        PlayerPrefs.SetInt("review01_01", 0);
-        PlayerPrefs.SetInt("review01_02", 0);
-        PlayerPrefs.SetInt("review01_03", 0);
-        PlayerPrefs.SetInt("review01_04", 0);
-        PlayerPrefs.SetInt("review01_05", 0);
         if (isAnswer01 == false) {
             isAnswer01 = true;
             Answer01.SetActive (true);
         } else {
             isAnswer01 = false;
             Answer01.SetActive (false);
+            PlayerPrefs.SetInt("review01_01", 0);
+            PlayerPrefs.SetInt("review01_02", 0);
+            PlayerPrefs.SetInt("review01_03", 0);
+            PlayerPrefs.SetInt("review01_04", 0);
+            PlayerPrefs.SetInt("review01_05", 0);
 			answerLabel1.text = string.Empty;
 			answerLabel2.text = string.Empty;
 			answerLabel3.text = string.Empty;

@@ -265,12 +265,6 @@ public class page_42_script : MonoBehaviour
     //第一题-显示答案
     public void OnButtonAnswer1()
     {
-        PlayerPrefs.SetInt("review01_01", 0);
-        PlayerPrefs.SetInt("review01_02", 0);
-        PlayerPrefs.SetInt("review01_03", 0);
-        PlayerPrefs.SetInt("review01_04", 0);
-        PlayerPrefs.SetInt("review01_05", 0);
-
         if (!isAnswer01)
         {
             isAnswer01 = true;
@@ -281,6 +275,11 @@ public class page_42_script : MonoBehaviour
         {
             isAnswer01 = false;
             Answer01.SetActive(false);
+            PlayerPrefs.SetInt("review01_01", 0);
+            PlayerPrefs.SetInt("review01_02", 0);
+            PlayerPrefs.SetInt("review01_03", 0);
+            PlayerPrefs.SetInt("review01_04", 0);
+            PlayerPrefs.SetInt("review01_05", 0);
 
             answerLabel1.text = string.Empty;
             answerLabel2.text = string.Empty;

@@ -151,7 +151,10 @@ public class PageTests : BookTest
 		}
 		Assert.Equal(new[] { "a", "b", "c", "d", "e", "" }, choices.Select(c => c.text));
 
+		// Showing the answer frees no letter; hiding it frees them all.
 		Tap(page, "OnButtonAnswer1");
+		Tap(page, "OnButtonNumber", choices[5].transform.parent.gameObject);
+		Assert.Equal("", choices[5].text);
 		Tap(page, "OnButtonAnswer1");
 		Tap(page, "OnButtonNumber", choices[5].transform.parent.gameObject);
 		Assert.Equal("a", choices[5].text);
