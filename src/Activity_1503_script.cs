@@ -158,6 +158,8 @@ public class Activity_1503_script : MonoBehaviour {
 		for (int i=0;i<9;i++){
 			cookies2[i].spriteName = "1503_drag_item_cookieB_01";
 		}
+		cookiesNumber1 = 7;
+		cookiesNumber2 = 9;
 		submitButton.isEnabled = false;
 
 		// After reveal the grid keeps only four prefabs, so the learner sees the solved state
@@ -180,8 +182,8 @@ public class Activity_1503_script : MonoBehaviour {
 	public void OnButtonSubmit(){
 		
 		
-		// Only the exact pair 7 and 9 is correct; both counters come solely from the drop
-		// callbacks, so revealed sprites do not count.
+		// Only the exact pair 7 and 9 is correct; the counters come from the drops and from a
+		// reveal, which sets them to the counts it shows.
 		if (cookiesNumber1==7&&cookiesNumber2==9)
 		{	
 			Debug.Log ("Correct");

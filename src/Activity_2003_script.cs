@@ -232,7 +232,12 @@ public class Activity_2003_script : MonoBehaviour {
 		for(int i = 0; i < 1; i++)
 			item4[i].spriteName = "2003_item_04";
 
-		// The zone counters are left unchanged here, so submit is kept disabled after a reveal.
+		// The zone counters take the revealed counts, so a later drop fills the next free slot.
+		// Submit stays disabled until then.
+		cookiesNumber1 = 2;
+		cookiesNumber2 = 3;
+		cookiesNumber3 = 5;
+		cookiesNumber4 = 1;
 		submitButton.isEnabled = false;
 
 		for(int i = 0; activityGrid.GetComponent<UIGrid>().transform.childCount >0 ;i++)
